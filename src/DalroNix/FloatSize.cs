@@ -1,0 +1,11 @@
+namespace DalroNix
+{
+    /// <summary>
+    /// Double is 0, so an unset FloatSize means Double.
+    /// </summary>
+    public enum FloatSize
+    {
+        Double,
+        Single
+    }
+}
